@@ -2,6 +2,419 @@ namespace H0302KC
 {
     partial class frmH0302KC
     {
+        internal System.Windows.Forms.Label lblKUBUN;
+        internal System.Windows.Forms.ComboBox cboKUBUN;
+        internal System.Windows.Forms.CheckBox chkItaku;
+        internal System.Windows.Forms.CheckBox chkTOKUBAI;
+        internal System.Windows.Forms.CheckBox chkPrint;
+        internal System.Windows.Forms.Label lblTenpoCD;
+        internal NnsTextBox.NnsTextBox txtTenpo;
+        internal System.Windows.Forms.ComboBox cboTenpo;
+        internal System.Windows.Forms.Label lblTenpoNM;
+        internal System.Windows.Forms.Label lblDenp;
+        internal NnsTextBox.NnsTextBox txtDenp;
+        internal System.Windows.Forms.Label lblSiireCD;
+        internal NnsTextBox.NnsTextBox txtSiire;
+        internal System.Windows.Forms.ComboBox cboSiire;
+        internal System.Windows.Forms.Label lblSiireNM;
+        internal System.Windows.Forms.Label lblSOUGAKU;
+        internal System.Windows.Forms.Label lblTantoCD;
+        internal NnsTextBox.NnsTextBox txtTanto;
+        internal System.Windows.Forms.ComboBox cboTanto;
+        internal System.Windows.Forms.Label lblTantoNM;
+        internal System.Windows.Forms.Label lblBiko;
+        internal System.Windows.Forms.TextBox txtBiko;
+        internal System.Windows.Forms.Label lblTyouaiCD;
+        internal NnsTextBox.NnsTextBox txtTyouai;
+        internal System.Windows.Forms.ComboBox cboTyouai;
+        internal System.Windows.Forms.Label lblTyouaiNM;
+        internal System.Windows.Forms.Label lblSDate;
+        internal System.Windows.Forms.TextBox txtSDate;
+        internal System.Windows.Forms.Label lblDDate;
+        internal System.Windows.Forms.TextBox txtDDate;
+        internal GrapeCity.Win.MultiRow.GcMultiRow mrsMeisai;
+        internal System.Windows.Forms.Label lblGoukei;
+        internal NnsTextBox.NnsTextBox txtGoukei;
+        internal System.Windows.Forms.Label lblUnsou;
+        internal NnsTextBox.NnsTextBox txtUnsou;
+        internal System.Windows.Forms.Label lblNEBIK;
+        internal NnsTextBox.NnsTextBox txtNEBIK;
+        internal System.Windows.Forms.Label lblTAX;
+        internal NnsTextBox.NnsTextBox txtTAX;
+        internal H0302KC.CntFP CntFP;
+
+        private void InitializeComponent()
+        {
+            this.lblKUBUN = new System.Windows.Forms.Label();
+            this.cboKUBUN = new System.Windows.Forms.ComboBox();
+            this.chkItaku = new System.Windows.Forms.CheckBox();
+            this.chkTOKUBAI = new System.Windows.Forms.CheckBox();
+            this.chkPrint = new System.Windows.Forms.CheckBox();
+            this.lblTenpoCD = new System.Windows.Forms.Label();
+            this.txtTenpo = new NnsTextBox.NnsTextBox();
+            this.cboTenpo = new System.Windows.Forms.ComboBox();
+            this.lblTenpoNM = new System.Windows.Forms.Label();
+            this.lblDenp = new System.Windows.Forms.Label();
+            this.txtDenp = new NnsTextBox.NnsTextBox();
+            this.lblSiireCD = new System.Windows.Forms.Label();
+            this.txtSiire = new NnsTextBox.NnsTextBox();
+            this.cboSiire = new System.Windows.Forms.ComboBox();
+            this.lblSiireNM = new System.Windows.Forms.Label();
+            this.lblSOUGAKU = new System.Windows.Forms.Label();
+            this.lblTantoCD = new System.Windows.Forms.Label();
+            this.txtTanto = new NnsTextBox.NnsTextBox();
+            this.cboTanto = new System.Windows.Forms.ComboBox();
+            this.lblTantoNM = new System.Windows.Forms.Label();
+            this.lblBiko = new System.Windows.Forms.Label();
+            this.txtBiko = new System.Windows.Forms.TextBox();
+            this.lblTyouaiCD = new System.Windows.Forms.Label();
+            this.txtTyouai = new NnsTextBox.NnsTextBox();
+            this.cboTyouai = new System.Windows.Forms.ComboBox();
+            this.lblTyouaiNM = new System.Windows.Forms.Label();
+            this.lblSDate = new System.Windows.Forms.Label();
+            this.txtSDate = new System.Windows.Forms.TextBox();
+            this.lblDDate = new System.Windows.Forms.Label();
+            this.txtDDate = new System.Windows.Forms.TextBox();
+            this.mrsMeisai = new GrapeCity.Win.MultiRow.GcMultiRow();
+            this.lblGoukei = new System.Windows.Forms.Label();
+            this.txtGoukei = new NnsTextBox.NnsTextBox();
+            this.lblUnsou = new System.Windows.Forms.Label();
+            this.txtUnsou = new NnsTextBox.NnsTextBox();
+            this.lblNEBIK = new System.Windows.Forms.Label();
+            this.txtNEBIK = new NnsTextBox.NnsTextBox();
+            this.lblTAX = new System.Windows.Forms.Label();
+            this.txtTAX = new NnsTextBox.NnsTextBox();
+            this.CntFP = new H0302KC.CntFP();
+            this.SuspendLayout();
+            // lblKUBUN
+            this.lblKUBUN.Location = new System.Drawing.Point(12, 12);
+            this.lblKUBUN.Name = "lblKUBUN";
+            this.lblKUBUN.Size = new System.Drawing.Size(76, 22);
+            this.lblKUBUN.Text = "処理区分";
+            this.lblKUBUN.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            // cboKUBUN
+            this.cboKUBUN.Location = new System.Drawing.Point(90, 12);
+            this.cboKUBUN.Name = "cboKUBUN";
+            this.cboKUBUN.Size = new System.Drawing.Size(90, 22);
+            this.cboKUBUN.TabIndex = 0;
+            this.cboKUBUN.Tag = 2;
+            this.cboKUBUN.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            // chkItaku
+            this.chkItaku.Location = new System.Drawing.Point(200, 12);
+            this.chkItaku.Name = "chkItaku";
+            this.chkItaku.Size = new System.Drawing.Size(70, 22);
+            this.chkItaku.TabIndex = 1;
+            this.chkItaku.Tag = 3;
+            this.chkItaku.Text = "委託";
+            // chkTOKUBAI
+            this.chkTOKUBAI.Location = new System.Drawing.Point(280, 12);
+            this.chkTOKUBAI.Name = "chkTOKUBAI";
+            this.chkTOKUBAI.Size = new System.Drawing.Size(70, 22);
+            this.chkTOKUBAI.TabIndex = 2;
+            this.chkTOKUBAI.Tag = 4;
+            this.chkTOKUBAI.Text = "特売";
+            // chkPrint
+            this.chkPrint.Location = new System.Drawing.Point(360, 12);
+            this.chkPrint.Name = "chkPrint";
+            this.chkPrint.Size = new System.Drawing.Size(90, 22);
+            this.chkPrint.TabIndex = 3;
+            this.chkPrint.Tag = 5;
+            this.chkPrint.Text = "伝票印刷";
+            // lblTenpoCD
+            this.lblTenpoCD.Location = new System.Drawing.Point(12, 44);
+            this.lblTenpoCD.Name = "lblTenpoCD";
+            this.lblTenpoCD.Size = new System.Drawing.Size(76, 22);
+            this.lblTenpoCD.Text = mXml画面定義.XmlTENPO;
+            this.lblTenpoCD.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            // txtTenpo
+            this.txtTenpo.Location = new System.Drawing.Point(90, 44);
+            this.txtTenpo.Name = "txtTenpo";
+            this.txtTenpo.Size = new System.Drawing.Size(70, 22);
+            this.txtTenpo.TabIndex = 4;
+            this.txtTenpo.Tag = 6;
+            // cboTenpo
+            this.cboTenpo.Location = new System.Drawing.Point(160, 44);
+            this.cboTenpo.Name = "cboTenpo";
+            this.cboTenpo.Size = new System.Drawing.Size(18, 22);
+            this.cboTenpo.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cboTenpo.TabStop = false;
+            // lblTenpoNM
+            this.lblTenpoNM.Location = new System.Drawing.Point(180, 44);
+            this.lblTenpoNM.Name = "lblTenpoNM";
+            this.lblTenpoNM.Size = new System.Drawing.Size(200, 22);
+            this.lblTenpoNM.Text = "";
+            this.lblTenpoNM.BackColor = modH0302KC.C_COLOR_NM;
+            this.lblTenpoNM.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
+            this.lblTenpoNM.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            // lblDenp
+            this.lblDenp.Location = new System.Drawing.Point(400, 44);
+            this.lblDenp.Name = "lblDenp";
+            this.lblDenp.Size = new System.Drawing.Size(76, 22);
+            this.lblDenp.Text = "伝票番号";
+            this.lblDenp.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            // txtDenp
+            this.txtDenp.Location = new System.Drawing.Point(478, 44);
+            this.txtDenp.Name = "txtDenp";
+            this.txtDenp.Size = new System.Drawing.Size(100, 22);
+            this.txtDenp.TabIndex = 5;
+            this.txtDenp.Tag = 13;
+            // lblSiireCD
+            this.lblSiireCD.Location = new System.Drawing.Point(12, 76);
+            this.lblSiireCD.Name = "lblSiireCD";
+            this.lblSiireCD.Size = new System.Drawing.Size(76, 22);
+            this.lblSiireCD.Text = mXml画面定義.XmlSIIRE;
+            this.lblSiireCD.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            // txtSiire
+            this.txtSiire.Location = new System.Drawing.Point(90, 76);
+            this.txtSiire.Name = "txtSiire";
+            this.txtSiire.Size = new System.Drawing.Size(70, 22);
+            this.txtSiire.TabIndex = 6;
+            this.txtSiire.Tag = 7;
+            // cboSiire
+            this.cboSiire.Location = new System.Drawing.Point(160, 76);
+            this.cboSiire.Name = "cboSiire";
+            this.cboSiire.Size = new System.Drawing.Size(18, 22);
+            this.cboSiire.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cboSiire.TabStop = false;
+            // lblSiireNM
+            this.lblSiireNM.Location = new System.Drawing.Point(180, 76);
+            this.lblSiireNM.Name = "lblSiireNM";
+            this.lblSiireNM.Size = new System.Drawing.Size(220, 22);
+            this.lblSiireNM.Text = "";
+            this.lblSiireNM.BackColor = modH0302KC.C_COLOR_NM;
+            this.lblSiireNM.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
+            this.lblSiireNM.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            // lblSOUGAKU
+            this.lblSOUGAKU.Location = new System.Drawing.Point(404, 76);
+            this.lblSOUGAKU.Name = "lblSOUGAKU";
+            this.lblSOUGAKU.Size = new System.Drawing.Size(50, 22);
+            this.lblSOUGAKU.Text = "";
+            this.lblSOUGAKU.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            // lblTantoCD
+            this.lblTantoCD.Location = new System.Drawing.Point(12, 108);
+            this.lblTantoCD.Name = "lblTantoCD";
+            this.lblTantoCD.Size = new System.Drawing.Size(76, 22);
+            this.lblTantoCD.Text = mXml画面定義.XmlTANTO;
+            this.lblTantoCD.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            // txtTanto
+            this.txtTanto.Location = new System.Drawing.Point(90, 108);
+            this.txtTanto.Name = "txtTanto";
+            this.txtTanto.Size = new System.Drawing.Size(70, 22);
+            this.txtTanto.TabIndex = 7;
+            this.txtTanto.Tag = 8;
+            // cboTanto
+            this.cboTanto.Location = new System.Drawing.Point(160, 108);
+            this.cboTanto.Name = "cboTanto";
+            this.cboTanto.Size = new System.Drawing.Size(18, 22);
+            this.cboTanto.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cboTanto.TabStop = false;
+            // lblTantoNM
+            this.lblTantoNM.Location = new System.Drawing.Point(180, 108);
+            this.lblTantoNM.Name = "lblTantoNM";
+            this.lblTantoNM.Size = new System.Drawing.Size(200, 22);
+            this.lblTantoNM.Text = "";
+            this.lblTantoNM.BackColor = modH0302KC.C_COLOR_NM;
+            this.lblTantoNM.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
+            this.lblTantoNM.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            // lblBiko
+            this.lblBiko.Location = new System.Drawing.Point(400, 108);
+            this.lblBiko.Name = "lblBiko";
+            this.lblBiko.Size = new System.Drawing.Size(76, 22);
+            this.lblBiko.Text = "備考";
+            this.lblBiko.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            // txtBiko
+            this.txtBiko.Location = new System.Drawing.Point(478, 108);
+            this.txtBiko.Name = "txtBiko";
+            this.txtBiko.Size = new System.Drawing.Size(300, 22);
+            this.txtBiko.TabIndex = 8;
+            this.txtBiko.Tag = 9;
+            // lblTyouaiCD
+            this.lblTyouaiCD.Location = new System.Drawing.Point(12, 140);
+            this.lblTyouaiCD.Name = "lblTyouaiCD";
+            this.lblTyouaiCD.Size = new System.Drawing.Size(76, 22);
+            this.lblTyouaiCD.Text = "帳合先";
+            this.lblTyouaiCD.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            // txtTyouai
+            this.txtTyouai.Location = new System.Drawing.Point(90, 140);
+            this.txtTyouai.Name = "txtTyouai";
+            this.txtTyouai.Size = new System.Drawing.Size(70, 22);
+            this.txtTyouai.TabIndex = 9;
+            this.txtTyouai.Tag = 10;
+            // cboTyouai
+            this.cboTyouai.Location = new System.Drawing.Point(160, 140);
+            this.cboTyouai.Name = "cboTyouai";
+            this.cboTyouai.Size = new System.Drawing.Size(18, 22);
+            this.cboTyouai.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cboTyouai.TabStop = false;
+            // lblTyouaiNM
+            this.lblTyouaiNM.Location = new System.Drawing.Point(180, 140);
+            this.lblTyouaiNM.Name = "lblTyouaiNM";
+            this.lblTyouaiNM.Size = new System.Drawing.Size(200, 22);
+            this.lblTyouaiNM.Text = "";
+            this.lblTyouaiNM.BackColor = modH0302KC.C_COLOR_NM;
+            this.lblTyouaiNM.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
+            this.lblTyouaiNM.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            // lblSDate
+            this.lblSDate.Location = new System.Drawing.Point(400, 140);
+            this.lblSDate.Name = "lblSDate";
+            this.lblSDate.Size = new System.Drawing.Size(76, 22);
+            this.lblSDate.Text = "処理日";
+            this.lblSDate.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            // txtSDate
+            this.txtSDate.Location = new System.Drawing.Point(478, 140);
+            this.txtSDate.Name = "txtSDate";
+            this.txtSDate.Size = new System.Drawing.Size(100, 22);
+            this.txtSDate.TabIndex = 10;
+            this.txtSDate.Tag = 11;
+            // lblDDate
+            this.lblDDate.Location = new System.Drawing.Point(590, 140);
+            this.lblDDate.Name = "lblDDate";
+            this.lblDDate.Size = new System.Drawing.Size(76, 22);
+            this.lblDDate.Text = "伝票日付";
+            this.lblDDate.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            // txtDDate
+            this.txtDDate.Location = new System.Drawing.Point(668, 140);
+            this.txtDDate.Name = "txtDDate";
+            this.txtDDate.Size = new System.Drawing.Size(100, 22);
+            this.txtDDate.TabIndex = 11;
+            this.txtDDate.Tag = 12;
+            // mrsMeisai
+            this.mrsMeisai.Location = new System.Drawing.Point(12, 176);
+            this.mrsMeisai.Name = "mrsMeisai";
+            this.mrsMeisai.Size = new System.Drawing.Size(956, 300);
+            this.mrsMeisai.TabIndex = 12;
+            // lblGoukei
+            this.lblGoukei.Location = new System.Drawing.Point(12, 486);
+            this.lblGoukei.Name = "lblGoukei";
+            this.lblGoukei.Size = new System.Drawing.Size(76, 22);
+            this.lblGoukei.Text = "原価合計";
+            this.lblGoukei.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            // txtGoukei
+            this.txtGoukei.Location = new System.Drawing.Point(90, 486);
+            this.txtGoukei.Name = "txtGoukei";
+            this.txtGoukei.Size = new System.Drawing.Size(110, 22);
+            this.txtGoukei.TabIndex = 13;
+            this.txtGoukei.ReadOnly = true;
+            // lblUnsou
+            this.lblUnsou.Location = new System.Drawing.Point(212, 486);
+            this.lblUnsou.Name = "lblUnsou";
+            this.lblUnsou.Size = new System.Drawing.Size(76, 22);
+            this.lblUnsou.Text = "運送料";
+            this.lblUnsou.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            // txtUnsou
+            this.txtUnsou.Location = new System.Drawing.Point(290, 486);
+            this.txtUnsou.Name = "txtUnsou";
+            this.txtUnsou.Size = new System.Drawing.Size(90, 22);
+            this.txtUnsou.Enabled = false;
+            this.txtUnsou.TabIndex = 14;
+            // lblNEBIK
+            this.lblNEBIK.Location = new System.Drawing.Point(400, 486);
+            this.lblNEBIK.Name = "lblNEBIK";
+            this.lblNEBIK.Size = new System.Drawing.Size(76, 22);
+            this.lblNEBIK.Text = "値引";
+            this.lblNEBIK.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            // txtNEBIK
+            this.txtNEBIK.Location = new System.Drawing.Point(478, 486);
+            this.txtNEBIK.Name = "txtNEBIK";
+            this.txtNEBIK.Size = new System.Drawing.Size(90, 22);
+            this.txtNEBIK.Enabled = false;
+            this.txtNEBIK.TabIndex = 15;
+            // lblTAX
+            this.lblTAX.Location = new System.Drawing.Point(590, 486);
+            this.lblTAX.Name = "lblTAX";
+            this.lblTAX.Size = new System.Drawing.Size(76, 22);
+            this.lblTAX.Text = "消費税";
+            this.lblTAX.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            // txtTAX
+            this.txtTAX.Location = new System.Drawing.Point(668, 486);
+            this.txtTAX.Name = "txtTAX";
+            this.txtTAX.Size = new System.Drawing.Size(90, 22);
+            this.txtTAX.Enabled = false;
+            this.txtTAX.TabIndex = 16;
+            // CntFP
+            this.CntFP.Location = new System.Drawing.Point(12, 520);
+            this.CntFP.Name = "CntFP";
+            this.CntFP.Size = new System.Drawing.Size(960, 64);
+            this.CntFP.TabIndex = 17;
+            this.mrsMeisai.Columns.Add(new System.Windows.Forms.DataGridViewCheckBoxColumn { Name = "chkCheck", HeaderText = "確認", Width = 40, TrueValue = 1, FalseValue = 0 });
+            this.mrsMeisai.Columns.Add(new System.Windows.Forms.DataGridViewColumn(new GrapeCity.Win.MultiRow.NumericCell()) { Name = "JAN", HeaderText = mXml画面定義.XmlSYOHN + "ｺｰﾄﾞ", Width = 120 });
+            this.mrsMeisai.Columns.Add(new System.Windows.Forms.DataGridViewTextBoxColumn { Name = "SYOHN_NM", HeaderText = mXml画面定義.XmlSYOHN + "名", Width = 180, ReadOnly = true });
+            this.mrsMeisai.Columns.Add(new System.Windows.Forms.DataGridViewColumn(new GrapeCity.Win.MultiRow.NumericCell()) { Name = "BUMON", HeaderText = mXml画面定義.XmlBUMON, Width = 50 });
+            this.mrsMeisai.Columns.Add(new System.Windows.Forms.DataGridViewColumn(new GrapeCity.Win.MultiRow.NumericCell()) { Name = "KOSU", HeaderText = "数量", Width = 60 });
+            this.mrsMeisai.Columns.Add(new System.Windows.Forms.DataGridViewColumn(new GrapeCity.Win.MultiRow.NumericCell { DecimalPlaces = 2 }) { Name = "DKIN", HeaderText = "原単価", Width = 80 });
+            this.mrsMeisai.Columns.Add(new System.Windows.Forms.DataGridViewColumn(new GrapeCity.Win.MultiRow.NumericCell()) { Name = "UKIN", HeaderText = "売単価", Width = 70 });
+            this.mrsMeisai.Columns.Add(new System.Windows.Forms.DataGridViewTextBoxColumn { Name = "DKEI", HeaderText = "原価金額", Width = 90, ReadOnly = true });
+            this.mrsMeisai.Columns.Add(new System.Windows.Forms.DataGridViewTextBoxColumn { Name = "UKEI", HeaderText = "売価金額", Width = 90, ReadOnly = true });
+            this.mrsMeisai.Columns.Add(new System.Windows.Forms.DataGridViewTextBoxColumn { Name = "EOS", HeaderText = "EOS", Width = 110, ReadOnly = true });
+            this.mrsMeisai.Columns.Add(new System.Windows.Forms.DataGridViewCheckBoxColumn { Name = "chkDelete", HeaderText = "削除", Width = 40, TrueValue = 1, FalseValue = 0, ReadOnly = true });
+            // 
+            // frmH0302KC
+            // 
+            this.ClientSize = new System.Drawing.Size(984, 592);
+            this.Controls.AddRange(new System.Windows.Forms.Control[] {
+                this.lblKUBUN, this.cboKUBUN, this.chkItaku, this.chkTOKUBAI, this.chkPrint,
+                this.lblTenpoCD, this.txtTenpo, this.cboTenpo, this.lblTenpoNM, this.lblDenp, this.txtDenp,
+                this.lblSiireCD, this.txtSiire, this.cboSiire, this.lblSiireNM, this.lblSOUGAKU,
+                this.lblTantoCD, this.txtTanto, this.cboTanto, this.lblTantoNM, this.lblBiko, this.txtBiko,
+                this.lblTyouaiCD, this.txtTyouai, this.cboTyouai, this.lblTyouaiNM,
+                this.lblSDate, this.txtSDate, this.lblDDate, this.txtDDate, this.mrsMeisai,
+                this.lblGoukei, this.txtGoukei, this.lblUnsou, this.txtUnsou, this.lblNEBIK, this.txtNEBIK, this.lblTAX, this.txtTAX,
+                this.CntFP });
+            this.KeyPreview = true;
+            this.Name = "frmH0302KC";
+            this.Text = "仕入伝票入力";
+            this.Load += new System.EventHandler(this.frmH0302KC_Load);
+            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.frmH0302KC_KeyDown);
+            this.CntFP.mbtnFkey[12].Click += new System.EventHandler(this.btnF12_Click);
+            this.cboKUBUN.SelectedIndexChanged += new System.EventHandler(this.cboKUBUN_SelectedIndexChanged);
+            this.chkItaku.Leave += new System.EventHandler(this.chk_Leave);
+            this.chkTOKUBAI.Leave += new System.EventHandler(this.chk_Leave);
+            this.chkPrint.Leave += new System.EventHandler(this.chk_Leave);
+            this.txtTenpo.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txtTenpo_KeyDown);
+            this.txtTenpo.DoubleClick += new System.EventHandler(this.txtTenpo_DoubleClick);
+            this.txtTenpo.Validating += new System.ComponentModel.CancelEventHandler(this.txtTenpo_Validating);
+            this.txtTenpo.Validated += new System.EventHandler(this.txtTenpo_Validated);
+            this.cboTenpo.DropDown += new System.EventHandler(this.cboTenpo_DropDown);
+            this.cboTenpo.DropDownClosed += new System.EventHandler(this.cboTenpo_DropDownClosed);
+            this.cboTenpo.SelectionChangeCommitted += new System.EventHandler(this.cboTenpo_SelectionChangeCommitted);
+            this.txtDenp.Leave += new System.EventHandler(this.txtDenp_Leave);
+            this.txtSiire.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txtSiire_KeyDown);
+            this.txtSiire.DoubleClick += new System.EventHandler(this.txtSiire_DoubleClick);
+            this.txtSiire.Validated += new System.EventHandler(this.txtSiire_Validated);
+            this.cboSiire.DropDown += new System.EventHandler(this.cboSiire_DropDown);
+            this.cboSiire.DropDownClosed += new System.EventHandler(this.cboSiire_DropDownClosed);
+            this.cboSiire.SelectionChangeCommitted += new System.EventHandler(this.cboSiire_SelectionChangeCommitted);
+            this.txtTanto.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txtTanto_KeyDown);
+            this.txtTanto.DoubleClick += new System.EventHandler(this.txtTanto_DoubleClick);
+            this.txtTanto.Validating += new System.ComponentModel.CancelEventHandler(this.txtTanto_Validating);
+            this.txtTanto.Validated += new System.EventHandler(this.txtTanto_Validated);
+            this.cboTanto.DropDown += new System.EventHandler(this.cboTanto_DropDown);
+            this.cboTanto.DropDownClosed += new System.EventHandler(this.cboTanto_DropDownClosed);
+            this.cboTanto.SelectionChangeCommitted += new System.EventHandler(this.cboTanto_SelectionChangeCommitted);
+            this.txtTyouai.Validating += new System.ComponentModel.CancelEventHandler(this.txtTyouai_Validating);
+            this.txtTyouai.Validated += new System.EventHandler(this.txtTyouai_Validated);
+            this.cboTyouai.DropDown += new System.EventHandler(this.cboTyouai_DropDown);
+            this.cboTyouai.DropDownClosed += new System.EventHandler(this.cboTyouai_DropDownClosed);
+            this.cboTyouai.SelectionChangeCommitted += new System.EventHandler(this.cboTyouai_SelectionChangeCommitted);
+            this.lblSDate.Click += new System.EventHandler(this.lblSDate_Click);
+            this.txtSDate.DoubleClick += new System.EventHandler(this.txtSDate_DoubleClick);
+            this.txtSDate.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txtSDate_KeyDown);
+            this.txtSDate.Validated += new System.EventHandler(this.txtSDate_Validated);
+            this.lblDDate.Click += new System.EventHandler(this.lblDDate_Click);
+            this.txtDDate.DoubleClick += new System.EventHandler(this.txtDDate_DoubleClick);
+            this.txtDDate.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txtDDate_KeyDown);
+            this.txtDDate.Validated += new System.EventHandler(this.txtDDate_Validated);
+            this.mrsMeisai.CellContentClick += new System.EventHandler<GrapeCity.Win.MultiRow.CellEventArgs>(this.mrsMeisai_CellContentClick);
+            this.mrsMeisai.CellContentDoubleClick += new System.EventHandler<GrapeCity.Win.MultiRow.CellEventArgs>(this.mrsMeisai_CellContentDoubleClick);
+            this.mrsMeisai.CellEnter += new System.EventHandler<GrapeCity.Win.MultiRow.CellEventArgs>(this.mrsMeisai_CellEnter);
+            this.mrsMeisai.CellLeave += new System.EventHandler<GrapeCity.Win.MultiRow.CellEventArgs>(this.mrsMeisai_CellLeave);
+            this.mrsMeisai.CellValidating += new System.EventHandler<GrapeCity.Win.MultiRow.CellValidatingEventArgs>(this.mrsMeisai_CellValidating);
+            this.mrsMeisai.EditingControlShowing += new System.Windows.Forms.DataGridViewEditingControlShowingEventHandler(this.mrsMeisai_EditingControlShowing);
+            this.mrsMeisai.RowsAdded += new System.Windows.Forms.DataGridViewRowsAddedEventHandler(this.mrsMeisai_RowsAdded);
+            this.ResumeLayout(false);
+            this.PerformLayout();
+        }
+
         private void txtTenpo_Validated(System.Object sender, System.EventArgs e)
         {
             this.lblTenpoNM.Text = H0302KC.modH0302MF_Get.fncGetNM_MyTable(H0302KC.modH0302MF_Get.gdtbTENPO, modMyTool.fncCheck_CInt(this.txtTenpo.Text));

@@ -10,6 +10,133 @@ namespace H0302KC
 {
     public partial class frmH0302KC : System.Windows.Forms.Form
     {
+        private bool mblnChk_Cancel;
+        private bool mblnERR_On;
+        private System.Windows.Forms.Control[] mctrlKey;
+        private bool[] mblnFkeyUse = new bool[13];
+        private string mstrNextFocus = "";
+        // MT1210 から呼ばれた時の流れ（この画面では設定しない）
+        private bool mblnFlagMT1210;
+        private long mlngLostJan;
+        private bool mblnEOS;
+        // 読み込んだ仕入伝票のヘッダー（変更・削除の対象）
+        private DataRow mdrDenp;
+
+        public frmH0302KC()
+        {
+            InitializeComponent();
+        }
+
+        private void frmH0302KC_Load(object sender, System.EventArgs e)
+        {
+            cboKUBUN.Items.AddRange(Enum.GetNames(typeof(modH0302KC.処理Mode)));
+            cboTenpo.DisplayMember = "NM";
+            cboTenpo.DataSource = modH0302MF_Get.gdtbTENPO;
+            cboSiire.DisplayMember = "NM";
+            cboSiire.DataSource = modH0302MF_Get.gdtbSIIRE;
+            cboTyouai.DisplayMember = "NM";
+            cboTyouai.DataSource = modH0302MF_Get.gdtbTYOUAI;
+            cboTanto.DisplayMember = "NM";
+            if (modH0302KC.gintTantoCheck == 1)
+            {
+                // 処理店舗の担当者だけを一覧にする
+                int intTenpo = modH0302KC.gintIni処理店舗 != 99999 ? modH0302KC.gintIni処理店舗 : modH0302KC.gintIni店舗;
+                cboTanto.DataSource = new DataView(modH0302MF_Get.gdtbTANTO, "TENPO = " + intTenpo, "CD", DataViewRowState.CurrentRows).ToTable();
+            }
+            else
+            {
+                cboTanto.DataSource = modH0302MF_Get.gdtbTANTO;
+            }
+
+            mctrlKey = new Control[] { null, null, cboKUBUN, chkItaku, chkTOKUBAI, chkPrint, txtTenpo, txtSiire, txtTanto, txtBiko, txtTyouai, txtSDate, txtDDate, txtDenp };
+            for (int inti = 2; inti <= 13; inti++)
+                mctrlKey[inti].GotFocus += HeddaControl_GotFocus;
+
+            subInit_KeyControl(true);
+            subSetFocus_KeyControl();
+        }
+
+        private void cboKUBUN_SelectedIndexChanged(object sender, System.EventArgs e)
+        {
+            modH0302KC.genmMode = (modH0302KC.処理Mode)cboKUBUN.SelectedIndex;
+            sub処理区分Fkey設定(modH0302KC.genmMode);
+        }
+
+        private void sub処理区分Fkey設定(modH0302KC.処理Mode enmMode)
+        {
+            cboKUBUN.SelectedIndex = (int)enmMode;
+            CntFP.mbtnFkey[12].Text = enmMode == modH0302KC.処理Mode.削除 ? "F12 削除" : "F12 登録";
+        }
+
+        private void subFkey_Function()
+        {
+            for (int inti = 1; inti <= 12; inti++)
+                CntFP.mbtnFkey[inti].Enabled = mblnFkeyUse[inti];
+        }
+
+        private void txtTenpo_Validating(object sender, System.ComponentModel.CancelEventArgs e)
+        {
+            subValidating_GetNM(false, sender, e, modH0302MF_Get.gdtbTENPO, lblTenpoNM);
+        }
+
+        private void txtTanto_Validating(object sender, System.ComponentModel.CancelEventArgs e)
+        {
+            subValidating_GetNM(false, sender, e, modH0302MF_Get.gdtbTANTO, lblTantoNM);
+        }
+
+        private void txtTyouai_Validating(object sender, System.ComponentModel.CancelEventArgs e)
+        {
+            subValidating_GetNM(true, sender, e, modH0302MF_Get.gdtbTYOUAI, lblTyouaiNM);
+        }
+
+        /// <summary>
+        /// コード入力の名称チェック。空欄・数字以外・（許可しない時の）未登録はフォーカスを留める。
+        /// チェック取消中（mblnChk_Cancel）は留めない。
+        /// </summary>
+        private void subValidating_GetNM(bool bln未登録_許可, object sender, System.ComponentModel.CancelEventArgs e, DataTable dtb, Label lblNM)
+        {
+            bool blnCancel = mblnChk_Cancel;
+            string strNM = "";
+            if (fncGetNM(bln未登録_許可, sender, ref strNM, dtb) == 1)
+                lblNM.Text = strNM;
+            e.Cancel = mblnERR_On & !blnCancel;
+        }
+
+        /// <summary>マスタの一覧から選ぶ（3 店舗, 5 部門, 8 仕入先, 14 担当者）。選ばれなければ -1</summary>
+        private long fnc検索ByMasterGet(int intCtl, Label lblNM)
+        {
+            DataTable dtb;
+            string strTitle;
+            switch (intCtl)
+            {
+                case 3: dtb = modH0302MF_Get.gdtbTENPO; strTitle = mXml画面定義.XmlTENPO; break;
+                case 5: dtb = modH0302MF_Get.gdtbBUMON; strTitle = mXml画面定義.XmlBUMON; break;
+                case 8: dtb = modH0302MF_Get.gdtbSIIRE; strTitle = mXml画面定義.XmlSIIRE; break;
+                default: dtb = modH0302MF_Get.gdtbTANTO; strTitle = mXml画面定義.XmlTANTO; break;
+            }
+            using (var frmList = new Form())
+            {
+                var lstMaster = new ListBox { Dock = DockStyle.Fill };
+                foreach (DataRow dr in dtb.Rows)
+                    lstMaster.Items.Add(dr["CD"] + "  " + dr["NM"]);
+                lstMaster.DoubleClick += (s, ev) => frmList.DialogResult = DialogResult.OK;
+                lstMaster.KeyDown += (s, ev) =>
+                {
+                    if (ev.KeyCode == Keys.Return)
+                        frmList.DialogResult = DialogResult.OK;
+                };
+                frmList.Text = strTitle + "一覧";
+                frmList.StartPosition = FormStartPosition.CenterParent;
+                frmList.Controls.Add(lstMaster);
+                if (frmList.ShowDialog(this) != DialogResult.OK || lstMaster.SelectedIndex < 0)
+                    return -1;
+                DataRow drPick = dtb.Rows[lstMaster.SelectedIndex];
+                if (lblNM != null)
+                    lblNM.Text = drPick["NM"].ToString();
+                return Conversions.ToLong(drPick["CD"]);
+            }
+        }
+
 
         private void cboSiire_DropDownClosed(object sender, System.EventArgs e)
         {
@@ -566,6 +693,335 @@ namespace H0302KC
             }
         }
 
+        #endregion
+        #region "仕入伝票 検索・表示・登録"
+        /// <summary>ヘッダーのキー（会社・店舗・仕入先・伝票番号・伝票日付、blnS_DATE の時は処理日も）が同じ仕入伝票</summary>
+        private DataTable fncSelect仕入伝票(string strColumns, bool blnS_DATE)
+        {
+            string strSQL = "SELECT " + strColumns + " FROM SDENP WHERE KAISYA = @p0 AND TENPO = @p1 AND SIIRE = @p2 AND DENP = @p3 AND DDATE = @p4";
+            if (blnS_DATE)
+                strSQL += " AND SDATE = @p5";
+            return modH0302KC.gobjCommDB.fncSelect(strSQL + " ORDER BY ID", modH0302KC.gintIni会社, modMyTool.fncCheck_CInt(txtTenpo.Text), modMyTool.fncCheck_CInt(txtSiire.Text),
+                modMyTool.fncCheck_CInt(txtDenp.Text), modMyTool.fncCheck_CInt(txtDDate.Text), modMyTool.fncCheck_CInt(txtSDate.Text));
+        }
+
+        private int fncGetDenpCount(bool blnS_DATE)
+        {
+            return Conversions.ToInteger(fncSelect仕入伝票("COUNT(*)", blnS_DATE).Rows[0][0]);
+        }
+
+        /// <summary>最初の仕入伝票を読む（blnMeisai の時は明細も gudtMeisai へ）</summary>
+        private bool fncGet_1仕入伝票(bool blnMeisai)
+        {
+            DataTable dtb = fncSelect仕入伝票("*", !modH0302KC.gblnNonCheckS_DATE);
+            if (dtb.Rows.Count == 0)
+                return false;
+            mdrDenp = dtb.Rows[0];
+            if (blnMeisai)
+            {
+                DataTable dtbMeisai = modH0302KC.gobjCommDB.fncSelect("SELECT * FROM SMEISAI WHERE DENP_ID = @p0 ORDER BY GYO", mdrDenp["ID"]);
+                modH0302KC.gudtMeisai = new modH0302KC.typ仕入明細[dtbMeisai.Rows.Count + 1];
+                for (int inti = 1; inti <= dtbMeisai.Rows.Count; inti++)
+                {
+                    DataRow dr = dtbMeisai.Rows[inti - 1];
+                    modH0302KC.gudtMeisai[inti].lngJAN = Conversions.ToLong(dr["JAN"]);
+                    modH0302KC.gudtMeisai[inti].strNM = dr["NM"].ToString();
+                    modH0302KC.gudtMeisai[inti].intBUMON = Conversions.ToInteger(dr["BUMON"]);
+                    modH0302KC.gudtMeisai[inti].decKOSU = Conversions.ToDecimal(dr["KOSU"]);
+                    modH0302KC.gudtMeisai[inti].decDKIN = Conversions.ToDecimal(dr["DKIN"]);
+                    modH0302KC.gudtMeisai[inti].decUKIN = Conversions.ToDecimal(dr["UKIN"]);
+                    modH0302KC.gudtMeisai[inti].intchkCheck = Conversions.ToInteger(dr["CHK"]);
+                }
+            }
+            return true;
+        }
+
+        private void sub表示_1仕入伝票()
+        {
+            mblnChk_Cancel = true;
+            txtSDate.Text = Strings.Format(mdrDenp["SDATE"], "0000/00/00");
+            txtTanto.Text = mdrDenp["TANTO"].ToString();
+            lblTantoNM.Text = modH0302MF_Get.fncGetNM_MyTable(modH0302MF_Get.gdtbTANTO, mdrDenp["TANTO"]);
+            txtTyouai.Text = mdrDenp["TYOUAI"].ToString();
+            lblTyouaiNM.Text = modH0302MF_Get.fncGetNM_MyTable(modH0302MF_Get.gdtbTYOUAI, mdrDenp["TYOUAI"]);
+            lblTyouaiNM.BackColor = txtTyouai.Text != "0" & lblTyouaiNM.Text == "未登録" ? Color.Red : modH0302KC.C_COLOR_NM;
+            txtBiko.Text = mdrDenp["BIKO"].ToString();
+            chkItaku.Checked = Conversions.ToInteger(mdrDenp["ITAKU"]) == 1;
+            chkTOKUBAI.Checked = Conversions.ToInteger(mdrDenp["TOKUBAI"]) == 1;
+            chkPrint.Checked = Conversions.ToInteger(mdrDenp["PRINT"]) == 1;
+            txtUnsou.Text = mdrDenp["UNSOU"].ToString();
+            txtNEBIK.Text = mdrDenp["NEBIK"].ToString();
+            txtUnsou.Enabled = true;
+            txtNEBIK.Enabled = true;
+            txtTAX.Enabled = 0 < modH0302KC.gintTAXKUBN & lblSOUGAKU.Text == "";
+
+            if (modH0302KC.genmMode != modH0302KC.処理Mode.削除)
+                modH0302KC.genmMode = modH0302KC.処理Mode.変更;
+            sub処理区分Fkey設定(modH0302KC.genmMode);
+            subEnable_KeyControl(false);
+
+            mrsMeisai.RowCount = Information.UBound(modH0302KC.gudtMeisai);
+            for (int intRow = 0; intRow < mrsMeisai.RowCount; intRow++)
+            {
+                modH0302KC.typ仕入明細 udt = modH0302KC.gudtMeisai[intRow + 1];
+                mrsMeisai[intRow, "chkCheck"].Value = udt.intchkCheck;
+                mrsMeisai[intRow, "JAN"].Value = udt.lngJAN;
+                mrsMeisai[intRow, "SYOHN_NM"].Value = udt.strNM;
+                mrsMeisai[intRow, "BUMON"].Value = udt.intBUMON;
+                mrsMeisai[intRow, "KOSU"].Value = udt.decKOSU;
+                mrsMeisai[intRow, "DKIN"].Value = udt.decDKIN;
+                mrsMeisai[intRow, "UKIN"].Value = udt.decUKIN;
+                mrsMeisai[intRow, "chkDelete"].Value = 0;
+                subDisp_MeisaiArray(intRow);
+            }
+            subTotal_Mrs(false);
+            txtTAX.Text = mdrDenp["TAX"].ToString();
+
+            // マスタから消えた明細は赤、帳合先が赤なら登録不可
+            subCheckUpdateMeisaiErr();
+            if (lblTyouaiNM.BackColor == Color.Red)
+            {
+                mblnFkeyUse[12] = false;
+                subFkey_Function();
+            }
+            mblnChk_Cancel = false;
+            mrsMeisai.Focus();
+        }
+
+        /// <summary>新規入力・伝票表示中に固定するヘッダー項目の使用可否</summary>
+        private void subEnable_KeyControl(bool blnEnabled)
+        {
+            cboKUBUN.Enabled = blnEnabled;
+            txtTenpo.Enabled = blnEnabled;
+            cboTenpo.Enabled = blnEnabled;
+            txtSiire.Enabled = blnEnabled;
+            cboSiire.Enabled = blnEnabled;
+            chkItaku.Enabled = blnEnabled;
+        }
+
+        /// <summary>店舗の商品（無ければ基本 TENPO=0。商品店舗ロック時は基本のみ）</summary>
+        private DataRow fncGetSYOHN(long lngJAN)
+        {
+            DataTable dtb = modH0302KC.gobjCommDB.fncSelect("SELECT * FROM SYOHN WHERE KAISYA = @p0 AND JAN = @p1 AND TENPO IN (@p2, 0) ORDER BY TENPO DESC",
+                modH0302KC.gintIni会社, lngJAN, modH0302KC.gintSyohnTenpoLock == 1 ? 0 : modMyTool.fncCheck_CInt(txtTenpo.Text));
+            return dtb.Rows.Count == 0 ? null : dtb.Rows[0];
+        }
+
+        /// <summary>明細セルのチェック。0: 正常, 1: 合計へ, 2: セルに留まる</summary>
+        private int fncCheckSet_MrsValue(object sender, GrapeCity.Win.MultiRow.CellValidatingEventArgs e)
+        {
+            int intRow = e.RowIndex;
+            string strMsg = "";
+            switch (e.CellName)
+            {
+                case "JAN":
+                    long lngJAN = Conversions.ToLong(e.FormattedValue);
+                    if (lngJAN == 0)
+                    {
+                        // 最終行の JAN 未入力で明細入力終了
+                        if (intRow == mrsMeisai.RowCount - 1)
+                            return 1;
+                        strMsg = mXml画面定義.XmlSYOHN + "コードを入力して下さい";
+                        break;
+                    }
+                    if (lngJAN == modH0302KC.gudtMeisai[intRow + 1].lngJAN)
+                        return 0;
+                    DataRow dr = fncGetSYOHN(lngJAN);
+                    if (dr == null)
+                    {
+                        strMsg = "この" + mXml画面定義.XmlSYOHN + "コードは登録されていません";
+                        break;
+                    }
+                    mrsMeisai[intRow, "SYOHN_NM"].Value = dr["NM"];
+                    mrsMeisai[intRow, "BUMON"].Value = dr["BUMON"];
+                    mrsMeisai[intRow, "DKIN"].Value = dr["DKIN"];
+                    mrsMeisai[intRow, "UKIN"].Value = dr["UKIN"];
+                    // ＥＯＳコードからの変換でなければＥＯＳコード表示を消す
+                    if (!mblnEOS)
+                        mrsMeisai[intRow, "EOS"].Value = "";
+                    mstrNextFocus = Conversions.ToInteger(dr["BUMON"]) == 0 ? "BUMON" : "KOSU";
+                    return 0;
+                case "BUMON":
+                    if ("未登録" == modH0302MF_Get.fncGetNM_MyTable(modH0302MF_Get.gdtbBUMON, e.FormattedValue))
+                        strMsg = "この" + mXml画面定義.XmlBUMON + "コードは登録されていません";
+                    break;
+                case "KOSU":
+                case "DKIN":
+                case "UKIN":
+                    if (!Information.IsNumeric(e.FormattedValue))
+                        strMsg = "数値を入力して下さい";
+                    break;
+            }
+            if (strMsg == "")
+                return 0;
+            MessageBox.Show(strMsg, "確認", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            return 2;
+        }
+
+        /// <summary>端数処理（0: 切捨, 1: 四捨五入, 2: 切上）</summary>
+        private decimal fncRound(decimal decValue, int intComp)
+        {
+            switch (intComp)
+            {
+                case 1: return Math.Round(decValue, MidpointRounding.AwayFromZero);
+                case 2: return Math.Sign(decValue) * Math.Ceiling(Math.Abs(decValue));
+                default: return Math.Truncate(decValue);
+            }
+        }
+
+        /// <summary>税込額（外税の仕入先は消費税を加えて端数処理、内税・税区分なしはそのまま）</summary>
+        private decimal fncTaxIn(decimal decValue)
+        {
+            if (0 < modH0302KC.gintTAXKUBN & lblSOUGAKU.Text == "")
+                return fncRound(decValue * (100 + modH0302KC.gintTAX率) / 100, modH0302KC.gintTAXCOMP);
+            return decValue;
+        }
+
+        /// <summary>グリッドの行を gudtMeisai[intRow + 1] へ入れ、金額を計算して表示する</summary>
+        private void subDisp_MeisaiArray(int intRow)
+        {
+            var udt = new modH0302KC.typ仕入明細();
+            udt.lngJAN = Conversions.ToLong(mrsMeisai[intRow, "JAN"].Value);
+            udt.strNM = Convert.ToString(mrsMeisai[intRow, "SYOHN_NM"].Value);
+            udt.intBUMON = Conversions.ToInteger(mrsMeisai[intRow, "BUMON"].Value);
+            udt.decKOSU = Conversions.ToDecimal(mrsMeisai[intRow, "KOSU"].Value);
+            udt.decDKIN = Conversions.ToDecimal(mrsMeisai[intRow, "DKIN"].Value);
+            udt.decUKIN = Conversions.ToDecimal(mrsMeisai[intRow, "UKIN"].Value);
+            udt.intchkCheck = Conversions.ToBoolean(mrsMeisai[intRow, "chkCheck"].Value) ? 1 : 0;
+            udt.intchkDelete = Conversions.ToInteger(mrsMeisai[intRow, "chkDelete"].Value);
+            udt.decDKEI = fncRound(udt.decKOSU * udt.decDKIN, modH0302KC.gintRound原価);
+            udt.decUKEI = fncRound(udt.decKOSU * udt.decUKIN, modH0302KC.gintRound売価);
+            udt.decDKINS = fncTaxIn(udt.decDKIN);
+            udt.decUKINS = fncTaxIn(udt.decUKIN);
+            udt.decDKEIS = fncTaxIn(udt.decDKEI);
+            udt.decUKEIS = fncTaxIn(udt.decUKEI);
+            modH0302KC.gudtMeisai[intRow + 1] = udt;
+            mrsMeisai[intRow, "DKEI"].Value = udt.decDKEI;
+            mrsMeisai[intRow, "UKEI"].Value = udt.decUKEI;
+        }
+
+        /// <summary>削除チェックの無い明細の合計（blnTAX の時は消費税欄も計算値にする）</summary>
+        private void subTotal_Mrs(bool blnTAX)
+        {
+            var udt = new modH0302KC.typ合計();
+            for (int inti = 1; inti <= mrsMeisai.RowCount; inti++)
+            {
+                if (modH0302KC.gudtMeisai[inti].intchkDelete == 0)
+                {
+                    udt.decTKOSU += modH0302KC.gudtMeisai[inti].decKOSU;
+                    udt.decTDKEI += modH0302KC.gudtMeisai[inti].decDKEI;
+                    udt.decTDKEIS += modH0302KC.gudtMeisai[inti].decDKEIS;
+                    udt.decTUKEI += modH0302KC.gudtMeisai[inti].decUKEI;
+                    udt.decTUKEIS += modH0302KC.gudtMeisai[inti].decUKEIS;
+                }
+            }
+            udt.decTDKEIN = udt.decTDKEIS - udt.decTDKEI;
+            udt.decTUKEIN = udt.decTUKEIS - udt.decTUKEI;
+            modH0302KC.gudtGoukei = udt;
+            txtGoukei.Text = udt.decTDKEI.ToString();
+            if (blnTAX)
+                txtTAX.Text = udt.decTDKEIN.ToString();
+        }
+
+        /// <summary>明細をマスタで再チェックし、直った行の赤を消す。赤が無ければ F12 を使用可にする</summary>
+        private void subCheckUpdateMeisaiErr()
+        {
+            bool blnErr = false;
+            for (int intRow = 0; intRow < mrsMeisai.RowCount; intRow++)
+            {
+                modH0302KC.typ仕入明細 udt = modH0302KC.gudtMeisai[intRow + 1];
+                bool blnRowErr = udt.lngJAN != 0 && (fncGetSYOHN(udt.lngJAN) == null || "未登録" == modH0302MF_Get.fncGetNM_MyTable(modH0302MF_Get.gdtbBUMON, udt.intBUMON));
+                mrsMeisai.Rows[intRow].DefaultCellStyle.BackColor = blnRowErr ? Color.Red : Color.Empty;
+                blnErr |= blnRowErr;
+            }
+            mblnFkeyUse[12] = !blnErr && fncCheckHeddaRed(lblTyouaiNM);
+            subFkey_Function();
+        }
+
+        private void mrsMeisai_EditingControlShowing(object sender, DataGridViewEditingControlShowingEventArgs e)
+        {
+            e.Control.KeyDown -= EditingControl_KeyDown;
+            e.Control.KeyDown += EditingControl_KeyDown;
+            e.Control.DoubleClick -= EditingControl_DoubleClick;
+            e.Control.DoubleClick += EditingControl_DoubleClick;
+        }
+
+        private void mrsMeisai_RowsAdded(object sender, DataGridViewRowsAddedEventArgs e)
+        {
+            Array.Resize(ref modH0302KC.gudtMeisai, mrsMeisai.RowCount + 1);
+        }
+
+        private void frmH0302KC_KeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.F12 && mblnFkeyUse[12])
+            {
+                e.Handled = true;
+                btnF12_Click(sender, e);
+            }
+        }
+
+        /// <summary>F12: 新規・変更は伝票と削除チェックの無い明細を書き（変更は置換え）、削除は伝票を消す</summary>
+        private void btnF12_Click(object sender, EventArgs e)
+        {
+            if (!Validate() || !fncCheck_HeddaKeyValue() || !fncCheck_ItemLength())
+                return;
+
+            clsCommDB.mclsCommDB objDB = modH0302KC.gobjCommDB;
+            objDB.subBeginTrans();
+            try
+            {
+                if (modH0302KC.genmMode != modH0302KC.処理Mode.新規)
+                {
+                    objDB.fncExecute("DELETE FROM SMEISAI WHERE DENP_ID = @p0", mdrDenp["ID"]);
+                    objDB.fncExecute("DELETE FROM SDENP WHERE ID = @p0", mdrDenp["ID"]);
+                }
+                if (modH0302KC.genmMode != modH0302KC.処理Mode.削除)
+                {
+                    objDB.fncExecute("INSERT INTO SDENP (KAISYA, TENPO, SIIRE, DENP, SDATE, DDATE, TANTO, TYOUAI, ITAKU, TOKUBAI, PRINT, BIKO, UNSOU, NEBIK, TAX)" +
+                        " VALUES (@p0, @p1, @p2, @p3, @p4, @p5, @p6, @p7, @p8, @p9, @p10, @p11, @p12, @p13, @p14)",
+                        modH0302KC.gintIni会社, modMyTool.fncCheck_CInt(txtTenpo.Text), modMyTool.fncCheck_CInt(txtSiire.Text), modMyTool.fncCheck_CInt(txtDenp.Text),
+                        modMyTool.fncCheck_CInt(txtSDate.Text), modMyTool.fncCheck_CInt(txtDDate.Text), modMyTool.fncCheck_CInt(txtTanto.Text), modMyTool.fncCheck_CInt(txtTyouai.Text),
+                        chkItaku.Checked ? 1 : 0, chkTOKUBAI.Checked ? 1 : 0, chkPrint.Checked ? 1 : 0, txtBiko.Text,
+                        Conversion.Val(txtUnsou.Text), Conversion.Val(txtNEBIK.Text), Conversion.Val(txtTAX.Text));
+                    object objID = objDB.fncSelect("SELECT last_insert_rowid()").Rows[0][0];
+                    int intGYO = 0;
+                    for (int inti = 1; inti <= mrsMeisai.RowCount; inti++)
+                    {
+                        modH0302KC.typ仕入明細 udt = modH0302KC.gudtMeisai[inti];
+                        if (udt.intchkDelete == 0 && udt.lngJAN != 0)
+                        {
+                            intGYO++;
+                            objDB.fncExecute("INSERT INTO SMEISAI (DENP_ID, GYO, JAN, NM, BUMON, KOSU, DKIN, UKIN, DKEI, UKEI, CHK) VALUES (@p0, @p1, @p2, @p3, @p4, @p5, @p6, @p7, @p8, @p9, @p10)",
+                                objID, intGYO, udt.lngJAN, udt.strNM, udt.intBUMON, udt.decKOSU, udt.decDKIN, udt.decUKIN, udt.decDKEI, udt.decUKEI, udt.intchkCheck);
+                        }
+                    }
+                }
+                objDB.subEndTrans(true);
+            }
+            catch
+            {
+                objDB.subEndTrans(false);
+                throw;
+            }
+
+            CntFP.mcntFPstrMsg = modH0302KC.genmMode == modH0302KC.処理Mode.削除 ? "仕入伝票を削除しました" : "仕入伝票を登録しました";
+            CntFP.cntsubFP_Disp(5);
+            modH0302KC.gblnFlgGuidMsg残す = true;
+
+            // 次の伝票の入力へ
+            mblnChk_Cancel = true;
+            mrsMeisai.RowCount = 0;
+            modH0302KC.gudtMeisai = new modH0302KC.typ仕入明細[1];
+            txtGoukei.Text = "";
+            txtUnsou.Text = "";
+            txtNEBIK.Text = "";
+            txtTAX.Text = "";
+            subEnable_KeyControl(true);
+            mblnFkeyUse[12] = false;
+            subFkey_Function();
+            subInit_KeyControl(false);
+            subSetFocus_KeyControl();
+        }
         #endregion
     }
 }
