@@ -253,7 +253,8 @@ namespace H0302KC
                 lblTyouaiNM.BackColor = modH0302KC.C_COLOR_NM;
             }
 
-            cboTyouai.Width -= (int)lblTyouaiNM.Width;
+            if (cboTyouai.Width - lblTyouaiNM.Width >= 20)
+                cboTyouai.Width -= (int)lblTyouaiNM.Width;
 
             if (txtSDate.Enabled == true)
             {
@@ -575,7 +576,7 @@ namespace H0302KC
                             }
                         }
                         // 部門 検索
-                        if (Operators.CompareString(mrsMeisai.CurrentCell.Name, "BUMON", false) == 0)
+                        else if (Operators.CompareString(mrsMeisai.CurrentCell.Name, "BUMON", false) == 0)
                         {
                             int intCtl = 5;
                             // Control number 5 asks the master search for departments. A result of
@@ -887,7 +888,7 @@ namespace H0302KC
             udt.decKOSU = Conversions.ToDecimal(mrsMeisai[intRow, "KOSU"].Value);
             udt.decDKIN = Conversions.ToDecimal(mrsMeisai[intRow, "DKIN"].Value);
             udt.decUKIN = Conversions.ToDecimal(mrsMeisai[intRow, "UKIN"].Value);
-            udt.intchkCheck = Conversions.ToBoolean(mrsMeisai[intRow, "chkCheck"].Value) ? 1 : 0;
+            udt.intchkCheck = Conversions.ToInteger(mrsMeisai[intRow, "chkCheck"].Value);
             udt.intchkDelete = Conversions.ToInteger(mrsMeisai[intRow, "chkDelete"].Value);
             udt.decDKEI = fncRound(udt.decKOSU * udt.decDKIN, modH0302KC.gintRound原価);
             udt.decUKEI = fncRound(udt.decKOSU * udt.decUKIN, modH0302KC.gintRound売価);
@@ -963,7 +964,10 @@ namespace H0302KC
         /// <summary>F12: 新規・変更は伝票と削除チェックの無い明細を書き（変更は置換え）、削除は伝票を消す</summary>
         private void btnF12_Click(object sender, EventArgs e)
         {
-            if (!Validate() || !fncCheck_HeddaKeyValue() || !fncCheck_ItemLength())
+            // 編集中のセルを確定（チェックで留まる時は登録しない）
+            if (mrsMeisai.IsCurrentCellInEditMode && !mrsMeisai.EndEdit())
+                return;
+            if (!fncCheck_HeddaKeyValue() || !fncCheck_ItemLength())
                 return;
 
             clsCommDB.mclsCommDB objDB = modH0302KC.gobjCommDB;
@@ -1004,11 +1008,8 @@ namespace H0302KC
                 throw;
             }
 
-            CntFP.mcntFPstrMsg = modH0302KC.genmMode == modH0302KC.処理Mode.削除 ? "仕入伝票を削除しました" : "仕入伝票を登録しました";
-            CntFP.cntsubFP_Disp(5);
-            modH0302KC.gblnFlgGuidMsg残す = true;
-
             // 次の伝票の入力へ
+            string strMsg = modH0302KC.genmMode == modH0302KC.処理Mode.削除 ? "仕入伝票を削除しました" : "仕入伝票を登録しました";
             mblnChk_Cancel = true;
             mrsMeisai.RowCount = 0;
             modH0302KC.gudtMeisai = new modH0302KC.typ仕入明細[1];
@@ -1020,6 +1021,9 @@ namespace H0302KC
             mblnFkeyUse[12] = false;
             subFkey_Function();
             subInit_KeyControl(false);
+            CntFP.mcntFPstrMsg = strMsg;
+            CntFP.cntsubFP_Disp(5);
+            modH0302KC.gblnFlgGuidMsg残す = true;
             subSetFocus_KeyControl();
         }
         #endregion

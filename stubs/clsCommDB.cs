@@ -27,6 +27,7 @@ namespace clsCommDB
         public DataTable fncSelect(string strSQL, params object[] objParams)
         {
             var dtb = new DataTable();
+            new DataSet { EnforceConstraints = false }.Tables.Add(dtb);
             using (var cmd = fncCommand(strSQL, objParams))
             using (var rdr = cmd.ExecuteReader())
                 dtb.Load(rdr);
