@@ -739,7 +739,6 @@ namespace H0302KC
 
         private void sub表示_1仕入伝票()
         {
-            mblnChk_Cancel = true;
             txtSDate.Text = Strings.Format(mdrDenp["SDATE"], "0000/00/00");
             txtTanto.Text = mdrDenp["TANTO"].ToString();
             lblTantoNM.Text = modH0302MF_Get.fncGetNM_MyTable(modH0302MF_Get.gdtbTANTO, mdrDenp["TANTO"]);
@@ -785,7 +784,6 @@ namespace H0302KC
                 mblnFkeyUse[12] = false;
                 subFkey_Function();
             }
-            mblnChk_Cancel = false;
             mrsMeisai.Focus();
         }
 

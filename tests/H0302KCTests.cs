@@ -193,13 +193,9 @@ namespace H0302KC.Tests
             frm.txtDDate.Text = DateTime.Today.AddYears(1).ToString("yyyy/MM/dd");
             Raise(frm.txtDDate, "OnValidated", EventArgs.Empty);
             Assert.Contains("ヶ月以上違います", mlstMsg.Last());
-            mactDialog = f =>
-            {
-                ((MonthCalendar)f.Controls[0]).SetDate(new DateTime(2026, 12, 24));
-                f.DialogResult = DialogResult.OK;
-            };
+            mactDialog = f => Raise(f.Controls.OfType<Button>().First(b => new DateTime(2026, 11, 24).Equals(b.Tag)), "OnClick", EventArgs.Empty);
             Key(frm.txtSDate, Keys.Home);
-            Assert.Equal("2026/12/24", frm.txtSDate.Text);
+            Assert.Equal("2026/11/24", frm.txtSDate.Text);
         }
 
         [Fact]
