@@ -770,7 +770,8 @@ namespace H0302KC
                                 break;
                             }
                     }
-                    break;
+                    if (strMsg != "")
+                        break;
                 }
             }
 

@@ -574,6 +574,7 @@ namespace H0302KC
                                 GrapeCity.Win.MultiRow.SelectionActions.MoveToNextCell.Execute(mrsMeisai);
                                 e.Handled = true;
                             }
+                            frmSyohnSelect.Dispose();
                         }
                         // 部門 検索
                         else if (Operators.CompareString(mrsMeisai.CurrentCell.Name, "BUMON", false) == 0)
@@ -625,6 +626,7 @@ namespace H0302KC
                     ((NumericUpDown)sender).Value = frmSyohnSelect.mudtOutSYOHN[0].lngCD;
                     GrapeCity.Win.MultiRow.SelectionActions.MoveToNextCell.Execute(mrsMeisai);
                 }
+                frmSyohnSelect.Dispose();
             }
             // 部門 検索
             else if (Operators.CompareString(mrsMeisai.CurrentCell.Name, "BUMON", false) == 0)
