@@ -530,11 +530,11 @@ namespace H0302KC
         private int fncGetNM(bool bln未登録_許可, System.Object sender, ref string strNM, System.Data.DataTable dtb)
         {
             int intRC;
-            object strCode;
+            string strCode;
             string strBuf;
 
 
-            NnsTextBox.NnsTextBox txtTEXT = ((NnsTextBox.NnsTextBox)sender);
+            NnsTextBox.NnsTextBox txtTEXT = (NnsTextBox.NnsTextBox)sender;
             strBuf = "";
 
 
@@ -555,12 +555,12 @@ namespace H0302KC
             {
                 strCode = txtTEXT.Text;
 
-                strBuf = H0302KC.modH0302MF_Get.fncGetNM_MyTable(dtb, System.Runtime.CompilerServices.RuntimeHelpers.GetObjectValue(strCode));
+                strBuf = H0302KC.modH0302MF_Get.fncGetNM_MyTable(dtb, strCode);
 
 
                 if (strBuf != "未登録")
                 {
-                    txtTEXT.Text = strCode.ToString();
+                    txtTEXT.Text = strCode;
                     this.mblnERR_On = false;
                     strNM = strBuf;
                     intRC = 1;

@@ -3,7 +3,6 @@ using Microsoft.VisualBasic.CompilerServices;
 using System;
 using System.Data;
 using System.Drawing;
-using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 
 namespace H0302KC
@@ -142,7 +141,7 @@ namespace H0302KC
         {
             // The combo is widened by the name label's width while its list is open, so closing it
             // must subtract the same amount to restore the original layout.
-            cboSiire.Width -= (int)lblSiireNM.Width;
+            cboSiire.Width -= lblSiireNM.Width;
 
             if (lblSiireNM.BackColor != modH0302KC.C_COLOR_NM)
                 lblSiireNM.BackColor = modH0302KC.C_COLOR_NM;
@@ -151,8 +150,8 @@ namespace H0302KC
         }
         private void cboSiire_SelectionChangeCommitted(object sender, System.EventArgs e)
         {
-            txtSiire.Text = (modH0302MF_Get.gdtbSIIRE.Rows[cboSiire.SelectedIndex]["CD"]).ToString();
-            lblSiireNM.Text = (modH0302MF_Get.gdtbSIIRE.Rows[cboSiire.SelectedIndex]["NM"]).ToString();
+            txtSiire.Text = modH0302MF_Get.gdtbSIIRE.Rows[cboSiire.SelectedIndex]["CD"].ToString();
+            lblSiireNM.Text = modH0302MF_Get.gdtbSIIRE.Rows[cboSiire.SelectedIndex]["NM"].ToString();
 
             // If the supplier details cannot be loaded, the name shows as unregistered and the
             // total-amount label is cleared.
@@ -170,12 +169,12 @@ namespace H0302KC
 
         private void cboTanto_DropDown(object sender, System.EventArgs e)
         {
-            cboTanto.Width += (int)lblTantoNM.Width;
+            cboTanto.Width += lblTantoNM.Width;
         }
 
         private void cboTanto_DropDownClosed(object sender, System.EventArgs e)
         {
-            cboTanto.Width -= (int)lblTantoNM.Width;
+            cboTanto.Width -= lblTantoNM.Width;
 
             if (lblTantoNM.BackColor != modH0302KC.C_COLOR_NM)
                 lblTantoNM.BackColor = modH0302KC.C_COLOR_NM;
@@ -191,19 +190,19 @@ namespace H0302KC
             if (modH0302KC.gintTantoCheck == 1)
             {
                 var dt = (DataTable)cboTanto.DataSource;
-                txtTanto.Text = (dt.Rows[cboTanto.SelectedIndex]["CD"]).ToString();
-                lblTantoNM.Text = (dt.Rows[cboTanto.SelectedIndex]["NM"]).ToString();
+                txtTanto.Text = dt.Rows[cboTanto.SelectedIndex]["CD"].ToString();
+                lblTantoNM.Text = dt.Rows[cboTanto.SelectedIndex]["NM"].ToString();
             }
             else
             {
-                txtTanto.Text = (modH0302MF_Get.gdtbTANTO.Rows[cboTanto.SelectedIndex]["CD"]).ToString();
-                lblTantoNM.Text = (modH0302MF_Get.gdtbTANTO.Rows[cboTanto.SelectedIndex]["NM"]).ToString();
+                txtTanto.Text = modH0302MF_Get.gdtbTANTO.Rows[cboTanto.SelectedIndex]["CD"].ToString();
+                lblTantoNM.Text = modH0302MF_Get.gdtbTANTO.Rows[cboTanto.SelectedIndex]["NM"].ToString();
             }
 
             // The width is reduced only if at least 20 pixels would remain, which keeps this
             // handler and the DropDownClosed handler from shrinking the combo twice.
             if (cboTanto.Width - lblTantoNM.Width >= 20)
-                cboTanto.Width -= (int)lblTantoNM.Width;
+                cboTanto.Width -= lblTantoNM.Width;
 
             if (lblTantoNM.BackColor != modH0302KC.C_COLOR_NM)
                 lblTantoNM.BackColor = modH0302KC.C_COLOR_NM;
@@ -212,14 +211,14 @@ namespace H0302KC
 
         private void cboTyouai_DropDown(object sender, System.EventArgs e)
         {
-            cboTyouai.Width += (int)lblTyouaiNM.Width;
+            cboTyouai.Width += lblTyouaiNM.Width;
         }
 
         private void cboTyouai_DropDownClosed(object sender, System.EventArgs e)
         {
             // Focus moves to the first date field that is enabled, since the slip date may be
             // locked.
-            cboTyouai.Width -= (int)lblTyouaiNM.Width;
+            cboTyouai.Width -= lblTyouaiNM.Width;
             // コンボボックスを閉じて、アクティブコントロールを次のコントロールへに。
             if (txtSDate.Enabled == true)
             {
@@ -234,8 +233,8 @@ namespace H0302KC
         private void cboTyouai_SelectionChangeCommitted(object sender, System.EventArgs e)
         {
             // 丁合先 情報処理
-            txtTyouai.Text = (modH0302MF_Get.gdtbTYOUAI.Rows[cboTyouai.SelectedIndex]["CD"]).ToString();
-            lblTyouaiNM.Text = (modH0302MF_Get.gdtbTYOUAI.Rows[cboTyouai.SelectedIndex]["NM"]).ToString();
+            txtTyouai.Text = modH0302MF_Get.gdtbTYOUAI.Rows[cboTyouai.SelectedIndex]["CD"].ToString();
+            lblTyouaiNM.Text = modH0302MF_Get.gdtbTYOUAI.Rows[cboTyouai.SelectedIndex]["NM"].ToString();
 
             // A nonzero code whose name comes back as unregistered is shown in red; code 0 is
             // allowed and is never marked.
@@ -254,7 +253,7 @@ namespace H0302KC
             }
 
             if (cboTyouai.Width - lblTyouaiNM.Width >= 20)
-                cboTyouai.Width -= (int)lblTyouaiNM.Width;
+                cboTyouai.Width -= lblTyouaiNM.Width;
 
             if (txtSDate.Enabled == true)
             {
@@ -269,7 +268,7 @@ namespace H0302KC
         #region "納品日処理"
         private void txtSDate_DoubleClick(object sender, System.EventArgs e)
         {
-            if (modMyTool.subShowCalendar(RuntimeHelpers.GetObjectValue(sender), this))
+            if (modMyTool.subShowCalendar(sender, this))
                 txtDDate.Focus();
         }
         private void lblSDate_Click(object sender, System.EventArgs e)
@@ -282,13 +281,13 @@ namespace H0302KC
         {
             if (e.KeyCode == Keys.Home)
             {
-                if (modMyTool.subShowCalendar(RuntimeHelpers.GetObjectValue(sender), this))
+                if (modMyTool.subShowCalendar(sender, this))
                     txtDDate.Focus();
             }
         }
         private void txtDDate_DoubleClick(object sender, System.EventArgs e)
         {
-            if (modMyTool.subShowCalendar(RuntimeHelpers.GetObjectValue(sender), this))
+            if (modMyTool.subShowCalendar(sender, this))
                 txtDenp.Focus();
         }
 
@@ -302,7 +301,7 @@ namespace H0302KC
         {
             if (e.KeyCode == Keys.Home)
             {
-                if (modMyTool.subShowCalendar(RuntimeHelpers.GetObjectValue(sender), this))
+                if (modMyTool.subShowCalendar(sender, this))
                     txtDenp.Focus();
             }
             else if (e.KeyCode == Keys.Return)
@@ -364,7 +363,7 @@ namespace H0302KC
 
         private void mrsMeisai_CellContentDoubleClick(object sender, GrapeCity.Win.MultiRow.CellEventArgs e)
         {
-            mrsMeisai_CellContentClick(RuntimeHelpers.GetObjectValue(sender), e);
+            mrsMeisai_CellContentClick(sender, e);
         }
 
         private void mrsMeisai_CellContentClick(object sender, GrapeCity.Win.MultiRow.CellEventArgs e)
@@ -553,7 +552,7 @@ namespace H0302KC
                             // ------------------------------------------------------------
                             // 商品マスタから引数無しで呼んで貰い、戻り値を受け取る
 
-                            frmSyohnSelect.CommDB = (clsCommDB.mclsCommDB)modH0302KC.gobjCommDB;
+                            frmSyohnSelect.CommDB = modH0302KC.gobjCommDB;
                             frmSyohnSelect.mintInKaisya = modH0302KC.gintIni会社;
                             frmSyohnSelect.mintInTENPO = modMyTool.fncCheck_CInt(txtTenpo.Text);
                             frmSyohnSelect.mblnMultiSelect = false;
@@ -608,7 +607,7 @@ namespace H0302KC
                 // ------------------------------------------------------------
                 // 商品マスタから引数無しで呼んで貰い、戻り値を受け取る
 
-                frmSyohnSelect.CommDB = (clsCommDB.mclsCommDB)modH0302KC.gobjCommDB;
+                frmSyohnSelect.CommDB = modH0302KC.gobjCommDB;
                 frmSyohnSelect.mintInKaisya = modH0302KC.gintIni会社;
                 frmSyohnSelect.mintInTENPO = modMyTool.fncCheck_CInt(txtTenpo.Text);
                 frmSyohnSelect.mblnMultiSelect = false;
@@ -659,7 +658,7 @@ namespace H0302KC
 
             if (mblnFlagMT1210 == false)
             {
-                intResult = fncCheckSet_MrsValue(RuntimeHelpers.GetObjectValue(sender), e);
+                intResult = fncCheckSet_MrsValue(sender, e);
             }
             else
             {
