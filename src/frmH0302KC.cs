@@ -238,7 +238,7 @@ namespace H0302KC
 
             // A nonzero code whose name comes back as unregistered is shown in red; code 0 is
             // allowed and is never marked.
-            if (Operators.CompareString(txtTyouai.Text, "0", false) != 0 & Operators.CompareString(lblTyouaiNM.Text, "未登録", false) == 0)
+            if (txtTyouai.Text != "0" & lblTyouaiNM.Text == "未登録")
             {
                 lblTyouaiNM.BackColor = Color.Red;
             }
@@ -247,7 +247,7 @@ namespace H0302KC
                 // When editing existing lines, and the label was red from an earlier unregistered
                 // code, and both the store and the supplier are registered, the lines are checked
                 // again for errors before the red mark is cleared.
-                if (modH0302KC.genmMode == modH0302KC.処理Mode.変更 & 0 < mrsMeisai.RowCount & lblTyouaiNM.BackColor == Color.Red && Operators.CompareString(lblTenpoNM.Text, "未登録", false) != 0 & Operators.CompareString(lblSiireNM.Text, "未登録", false) != 0)
+                if (modH0302KC.genmMode == modH0302KC.処理Mode.変更 & 0 < mrsMeisai.RowCount & lblTyouaiNM.BackColor == Color.Red && lblTenpoNM.Text != "未登録" & lblSiireNM.Text != "未登録")
                     subCheckUpdateMeisaiErr();
                 lblTyouaiNM.BackColor = modH0302KC.C_COLOR_NM;
             }
@@ -333,7 +333,7 @@ namespace H0302KC
                     txtNEBIK.Enabled = true;
                     // Tax can be typed in only when a tax class is set and the supplier left the
                     // total-amount label empty.
-                    if (0 < modH0302KC.gintTAXKUBN & Operators.CompareString(lblSOUGAKU.Text, "", false) == 0)
+                    if (0 < modH0302KC.gintTAXKUBN & lblSOUGAKU.Text == "")
                         txtTAX.Enabled = true;
                     else
                         txtTAX.Enabled = false;
@@ -370,7 +370,7 @@ namespace H0302KC
         {
             int intRow = e.RowIndex;
             string strCheck = e.CellName;
-            if (Operators.CompareString(strCheck, "chkDelete", false) == 0)
+            if (strCheck == "chkDelete")
             {
                 if (Conversions.ToInteger(mrsMeisai[intRow, "chkDelete"].Value) == 0)
                 {
@@ -408,12 +408,12 @@ namespace H0302KC
                 GrapeCity.Win.MultiRow.SelectionActions.MoveToPreviousRow.Execute(mrsMeisai);
             }
 
-            if (Operators.CompareString(mstrNextFocus, "", false) != 0)
+            if (mstrNextFocus != "")
             {
                 // A pending focus target of BUMON is honoured only if that cell can be selected in
                 // this row; any other target is always applied. The target is cleared either way,
                 // so it acts only once.
-                if (!(Operators.CompareString(mstrNextFocus, "BUMON", false) == 0) | Operators.CompareString(mstrNextFocus, "BUMON", false) == 0 & mrsMeisai[e.RowIndex, "BUMON"].Selectable == true)
+                if (mstrNextFocus != "BUMON" || mrsMeisai[e.RowIndex, "BUMON"].Selectable)
                     mrsMeisai.CurrentCellPosition = new GrapeCity.Win.MultiRow.CellPosition(e.RowIndex, mstrNextFocus);
                 mstrNextFocus = "";
             }
@@ -429,31 +429,31 @@ namespace H0302KC
 
             // フレーム内 制御コントロールフォーカス時のメッセージ表示
             string cellname = mrsMeisai.CurrentCell.Name;
-            if (Operators.CompareString(cellname, "chkCheck", false) == 0)
+            if (cellname == "chkCheck")
             {
                 CntFP.mcntFPstrMsg = "内容の確認をしてチェックして下さい";
             }
-            else if (Operators.CompareString(cellname, "JAN", false) == 0)
+            else if (cellname == "JAN")
             {
                 CntFP.mcntFPstrMsg = mXml画面定義.XmlSYOHN + "コードを入力して下さい。 Homeｷｰ 又は ﾀﾞﾌﾞﾙｸﾘｯｸ で" + mXml画面定義.XmlSYOHN + "検索";
             }
-            else if (Operators.CompareString(cellname, "BUMON", false) == 0)
+            else if (cellname == "BUMON")
             {
                 CntFP.mcntFPstrMsg = mXml画面定義.XmlBUMON + "コードを入力して下さい。 Homeｷｰ 又は ﾀﾞﾌﾞﾙｸﾘｯｸ で" + mXml画面定義.XmlBUMON + "一覧";
             }
-            else if (Operators.CompareString(cellname, "KOSU", false) == 0)
+            else if (cellname == "KOSU")
             {
                 CntFP.mcntFPstrMsg = "数量を入力してください";
             }
-            else if (Operators.CompareString(cellname, "DKIN", false) == 0)
+            else if (cellname == "DKIN")
             {
                 CntFP.mcntFPstrMsg = "原単価を確認、入力してください";
             }
-            else if (Operators.CompareString(cellname, "UKIN", false) == 0)
+            else if (cellname == "UKIN")
             {
                 CntFP.mcntFPstrMsg = "売単価を確認、入力してください";
             }
-            else if (Operators.CompareString(cellname, "chkDelete", false) == 0)
+            else if (cellname == "chkDelete")
             {
                 if (modH0302KC.genmMode == modH0302KC.処理Mode.新規)
                 {
@@ -492,7 +492,7 @@ namespace H0302KC
                         object tmpValue = ((NumericUpDown)sender).Value;
 
                         // ＪＡＮコード
-                        if (Operators.CompareString(mrsMeisai.CurrentCell.Name, "JAN", false) == 0 && 0L < Conversions.ToLong(tmpValue))
+                        if (mrsMeisai.CurrentCell.Name == "JAN" && 0L < Conversions.ToLong(tmpValue))
                         {
                             // ＥＯＳコード 検索
                             modH0302KC.gobjEosCd.mudtEOSCD = new clsEOSCD.mclsEOSCD.Data[1];
@@ -535,7 +535,7 @@ namespace H0302KC
                 case Keys.End:
                     {
                         // ＪＡＮ コードから End で合計へ移動
-                        if (Operators.CompareString(mrsMeisai.CurrentCell.Name, "JAN", false) == 0 && 1 < mrsMeisai.RowCount)
+                        if (mrsMeisai.CurrentCell.Name == "JAN" && 1 < mrsMeisai.RowCount)
                         {
                             e.Handled = true;
                             txtGoukei.Focus();
@@ -546,7 +546,7 @@ namespace H0302KC
                 case Keys.Home:
                     {
                         // ＪＡＮコード
-                        if (Operators.CompareString(mrsMeisai.CurrentCell.Name, "JAN", false) == 0)
+                        if (mrsMeisai.CurrentCell.Name == "JAN")
                         {
                             var frmSyohnSelect = new frmSYOHN_SELECT.mFrmSYOHN_SELECT();
                             // ------------------------------------------------------------
@@ -576,7 +576,7 @@ namespace H0302KC
                             frmSyohnSelect.Dispose();
                         }
                         // 部門 検索
-                        else if (Operators.CompareString(mrsMeisai.CurrentCell.Name, "BUMON", false) == 0)
+                        else if (mrsMeisai.CurrentCell.Name == "BUMON")
                         {
                             int intCtl = 5;
                             // Control number 5 asks the master search for departments. A result of
@@ -601,7 +601,7 @@ namespace H0302KC
         private void EditingControl_DoubleClick(object sender, System.EventArgs e)
         {
             // ＪＡＮコード
-            if (Operators.CompareString(mrsMeisai.CurrentCell.Name, "JAN", false) == 0)
+            if (mrsMeisai.CurrentCell.Name == "JAN")
             {
                 var frmSyohnSelect = new frmSYOHN_SELECT.mFrmSYOHN_SELECT();
                 // ------------------------------------------------------------
@@ -628,7 +628,7 @@ namespace H0302KC
                 frmSyohnSelect.Dispose();
             }
             // 部門 検索
-            else if (Operators.CompareString(mrsMeisai.CurrentCell.Name, "BUMON", false) == 0)
+            else if (mrsMeisai.CurrentCell.Name == "BUMON")
             {
                 int intCtl = 5;
                 int retSI = (int)fnc検索ByMasterGet(intCtl, null);
@@ -662,7 +662,7 @@ namespace H0302KC
             }
             else
             {
-                if (Operators.CompareString(e.CellName, "JAN", false) == 0)
+                if (e.CellName == "JAN")
                 {
                     mlngLostJan = Conversions.ToLong(e.FormattedValue);
                 }
