@@ -471,13 +471,7 @@ namespace H0302KC
         private bool fncGetSiireInfo(int intSiire)
         {
             bool blnGet;
-            string sWhere;
-
-            string sOrder;
             blnGet = false;
-
-            sWhere = "";
-            sOrder = "";
 
             modH0302KC.gobjSiire.mudtSIIRE = new clsSIIRE_KC.mclsSIIRE_KC.Data[1];
             modH0302KC.gobjSiire.mudtSIIRE[0].mintKAISYA = modH0302KC.gintIni会社;
@@ -502,9 +496,7 @@ namespace H0302KC
 
                 this.txtTyouai.Text = modH0302KC.gobjSiire.mudtSIIRE[0].mintCYOUAI.ToString();
                 this.lblTyouaiNM.Text = H0302KC.modH0302MF_Get.fncGetNM_MyTable(H0302KC.modH0302MF_Get.gdtbTYOUAI, modH0302KC.gobjSiire.mudtSIIRE[0].mintCYOUAI);
-                System.EventArgs e;
-                e = null;
-                this.txtTyouai_Validated(txtTyouai, e);
+                this.txtTyouai_Validated(txtTyouai, null);
 
                 this.lblSiireNM.BackColor = modH0302KC.C_COLOR_NM;
             }
@@ -950,9 +942,7 @@ namespace H0302KC
 
         private void chk_Leave(System.Object sender, System.EventArgs e)
         {
-            System.Windows.Forms.Control cntrol;
-            cntrol = ((System.Windows.Forms.Control)sender);
-            cntrol.BackColor = System.Drawing.Color.Transparent;
+            ((System.Windows.Forms.Control)sender).BackColor = System.Drawing.Color.Transparent;
         }
 
         private void txtTenpo_KeyDown(System.Object sender, System.Windows.Forms.KeyEventArgs e)

@@ -369,8 +369,7 @@ namespace H0302KC
         private void mrsMeisai_CellContentClick(object sender, GrapeCity.Win.MultiRow.CellEventArgs e)
         {
             int intRow = e.RowIndex;
-            string strCheck = e.CellName;
-            if (strCheck == "chkDelete")
+            if (e.CellName == "chkDelete")
             {
                 if (Conversions.ToInteger(mrsMeisai[intRow, "chkDelete"].Value) == 0)
                 {
@@ -403,8 +402,7 @@ namespace H0302KC
             // (the 51st line) is refused and the cursor is moved back one row.
             if (modH0302KC.gintMAX仕入伝票行 <= e.RowIndex)
             {
-                string Message = "登録は最大 " + Conversions.ToString(modH0302KC.gintMAX仕入伝票行) + "行までです。" + "  追加出来ません。";
-                MessageBox.Show(Message, "確認", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                MessageBox.Show("登録は最大 " + Conversions.ToString(modH0302KC.gintMAX仕入伝票行) + "行までです。  追加出来ません。", "確認", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 GrapeCity.Win.MultiRow.SelectionActions.MoveToPreviousRow.Execute(mrsMeisai);
             }
 
@@ -524,8 +522,7 @@ namespace H0302KC
                             }
                             else
                             {
-                                string Message = "このＥＯＳコードはありません";
-                                MessageBox.Show(Message, "確認", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                                MessageBox.Show("このＥＯＳコードはありません", "確認", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                                 e.Handled = true;
                             }
                         }
