@@ -858,7 +858,7 @@ namespace H0302KC
         /// DECIMAL型の値の整数部と
         /// 小数部の桁数をチェック
         /// </summary>
-        private bool fncCheck_DecLength(decimal decValue, int IntLength, int decLength)
+        private bool fncCheck_DecLength(decimal decValue, int intLength, int decLength)
         {
 
             bool blnRC = false;
@@ -899,7 +899,7 @@ namespace H0302KC
 
 
 
-            if (intLeng > IntLength)
+            if (intLeng > intLength)
             {
                 blnRC = true;
             }
@@ -949,9 +949,9 @@ namespace H0302KC
         {
             if (e.KeyCode == System.Windows.Forms.Keys.Home)
             {
-                int intFit = 3;
+                int intCtl = 3;
                 long lngRc;
-                lngRc = this.fnc検索ByMasterGet(intFit, this.lblTenpoNM);
+                lngRc = this.fnc検索ByMasterGet(intCtl, this.lblTenpoNM);
                 if (-1 < lngRc)
                 {
                     this.txtTenpo.Text = lngRc.ToString();
@@ -968,11 +968,11 @@ namespace H0302KC
 
         private void txtTenpo_DoubleClick(System.Object sender, System.EventArgs e)
         {
-            int intFit = 3;
+            int intCtl = 3;
             if (this.txtTenpo.Enabled == true)
             {
                 long lngRc;
-                lngRc = this.fnc検索ByMasterGet(intFit, this.lblTenpoNM);
+                lngRc = this.fnc検索ByMasterGet(intCtl, this.lblTenpoNM);
                 if (-1 < lngRc)
                 {
                     this.txtTenpo.Text = lngRc.ToString();
@@ -993,9 +993,9 @@ namespace H0302KC
         {
             if (e.KeyCode == System.Windows.Forms.Keys.Home)
             {
-                int intFit = 8;
+                int intCtl = 8;
                 long lngRc;
-                lngRc = this.fnc検索ByMasterGet(intFit, this.lblSiireNM);
+                lngRc = this.fnc検索ByMasterGet(intCtl, this.lblSiireNM);
                 if (-1 < lngRc)
                 {
                     this.txtSiire.Text = lngRc.ToString();
@@ -1013,12 +1013,12 @@ namespace H0302KC
 
         private void txtSiire_DoubleClick(System.Object sender, System.EventArgs e)
         {
-            int intFit = 8;
+            int intCtl = 8;
             if (this.txtSiire.Enabled == true)
             {
 
                 long lngRc;
-                lngRc = this.fnc検索ByMasterGet(intFit, this.lblSiireNM);
+                lngRc = this.fnc検索ByMasterGet(intCtl, this.lblSiireNM);
                 if (-1 < lngRc)
                 {
                     this.txtSiire.Text = lngRc.ToString();
@@ -1045,9 +1045,9 @@ namespace H0302KC
             if (e.KeyCode == System.Windows.Forms.Keys.Home)
             {
 
-                int intFit = 14;
+                int intCtl = 14;
                 long lngRc;
-                lngRc = this.fnc検索ByMasterGet(intFit, this.lblTantoNM);
+                lngRc = this.fnc検索ByMasterGet(intCtl, this.lblTantoNM);
                 if (-1 < lngRc)
                 {
                     this.txtTanto.Text = lngRc.ToString();
@@ -1064,12 +1064,12 @@ namespace H0302KC
 
         private void txtTanto_DoubleClick(System.Object sender, System.EventArgs e)
         {
-            int intFit = 14;
+            int intCtl = 14;
             if (this.txtTanto.Enabled == true)
             {
                 long lngRc;
 
-                lngRc = this.fnc検索ByMasterGet(intFit, this.lblTantoNM);
+                lngRc = this.fnc検索ByMasterGet(intCtl, this.lblTantoNM);
                 if (-1 < lngRc)
                 {
                     this.txtTanto.Text = lngRc.ToString();

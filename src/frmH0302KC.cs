@@ -487,10 +487,10 @@ namespace H0302KC
                         // The + key converts an order code into a product code. It only applies to
                         // the JAN cell and only to a positive value, so zero or an empty cell
                         // passes through unchanged.
-                        object tmpValue = ((NumericUpDown)sender).Value;
+                        decimal decValue = ((NumericUpDown)sender).Value;
 
                         // ＪＡＮコード
-                        if (mrsMeisai.CurrentCell.Name == "JAN" && 0L < Conversions.ToLong(tmpValue))
+                        if (mrsMeisai.CurrentCell.Name == "JAN" && 0L < Conversions.ToLong(decValue))
                         {
                             // ＥＯＳコード 検索
                             modH0302KC.gobjEosCd.mudtEOSCD = new clsEOSCD.mclsEOSCD.Data[1];
@@ -499,7 +499,7 @@ namespace H0302KC
                             modH0302KC.gobjEosCd.mudtEOSCD[0].mintKAISYA = modH0302KC.gintIni会社;
                             modH0302KC.gobjEosCd.mudtEOSCD[0].mintTENPO = modMyTool.fncCheck_CInt(txtTenpo.Text);
                             modH0302KC.gobjEosCd.mudtEOSCD[0].mintSIIRE = modMyTool.fncCheck_CInt(txtSiire.Text);
-                            modH0302KC.gobjEosCd.mudtEOSCD[0].mlngEOSCD = Conversions.ToLong(tmpValue);
+                            modH0302KC.gobjEosCd.mudtEOSCD[0].mlngEOSCD = Conversions.ToLong(decValue);
 
                             // 商品入力に関する特別設定
                             if (modH0302KC.gintSyohnTenpoLock == 1)
@@ -510,7 +510,7 @@ namespace H0302KC
                             {
                                 // Keeps the original order code visible on the line after the cell
                                 // value has been replaced by the resolved JAN code.
-                                mrsMeisai[intRow, "EOS"].Value = "EOSｺｰﾄﾞ: " + tmpValue.ToString();
+                                mrsMeisai[intRow, "EOS"].Value = "EOSｺｰﾄﾞ: " + decValue.ToString();
                                 ((NumericUpDown)sender).Value = modH0302KC.gobjEosCd.mudtEOSCD[0].mlngJAN;
                                 // mblnEOS stays set only for the duration of the move to the next
                                 // cell, so the handlers fired by that move can tell that the JAN
@@ -579,10 +579,10 @@ namespace H0302KC
                             // Control number 5 asks the master search for departments. A result of
                             // -1 or below means nothing was chosen, and the cell is left as it
                             // was.
-                            int retSI = (int)fnc検索ByMasterGet(intCtl, null);
-                            if (-1 < retSI)
+                            long lngRc = fnc検索ByMasterGet(intCtl, null);
+                            if (-1 < lngRc)
                             {
-                                ((NumericUpDown)sender).Value = retSI;
+                                ((NumericUpDown)sender).Value = lngRc;
                                 mrsMeisai.Focus();
                                 GrapeCity.Win.MultiRow.SelectionActions.MoveToNextCell.Execute(mrsMeisai);
                             }
@@ -628,10 +628,10 @@ namespace H0302KC
             else if (mrsMeisai.CurrentCell.Name == "BUMON")
             {
                 int intCtl = 5;
-                int retSI = (int)fnc検索ByMasterGet(intCtl, null);
-                if (-1 < retSI)
+                long lngRc = fnc検索ByMasterGet(intCtl, null);
+                if (-1 < lngRc)
                 {
-                    ((NumericUpDown)sender).Value = retSI;
+                    ((NumericUpDown)sender).Value = lngRc;
                     mrsMeisai.Focus();
                     GrapeCity.Win.MultiRow.SelectionActions.MoveToNextCell.Execute(mrsMeisai);
                 }
