@@ -327,7 +327,7 @@ namespace H0302KC
                         mrsMeisai.Focus();
                     }
                 }
-                else if (mrsMeisai.RowCount == 0 & !(modH0302KC.genmMode == modH0302KC.処理Mode.削除))
+                else if (mrsMeisai.RowCount == 0 & modH0302KC.genmMode != modH0302KC.処理Mode.削除)
                 {
                     txtUnsou.Enabled = true;
                     txtNEBIK.Enabled = true;
